@@ -66,7 +66,7 @@ namespace PdfToImageKit
             string oFileName = outUrl.ToFileSystemPath();
             // mUserPassword is never assigned in this class, so it stays null unless set
             // elsewhere; opening a protected file then throws instead of returning false.
-            Document pdfDocument = new Document(iFileName, mUserPassword );
+            using Document pdfDocument = new Document(iFileName, mUserPassword );
 
             PageDevice pageDevice = new JpegDevice(new Resolution(mXResolution, mYResolution));
             // Aspose page collections are 1-based, so index 1 is the first page; only that page is

@@ -19,7 +19,7 @@ namespace Aspose.Pdf
 
     public record Page(byte[] Pdf, string Password, int Index);
 
-    public class Document
+    public class Document : IDisposable
     {
         // Pages by number, counted from 1.
         public Dictionary<int, Page> Pages { get; } = new();
@@ -31,6 +31,8 @@ namespace Aspose.Pdf
             for (int i = 0; i < count; i++)
                 Pages[i + 1] = new Page(pdf, password, i);
         }
+
+        public void Dispose() => Pages.Clear();
     }
 }
 
